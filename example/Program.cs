@@ -22,7 +22,6 @@ public static class Program
 		Console.WriteLine ("GetServerFilePath: " + UrlManagerC.GetServerFilePath ("/version.txt"));
 		Console.WriteLine ("GetPath: " + UrlManagerC.GetPath ("/tmp/a.txt"));
 		Console.WriteLine ("GetRealResourcesRootPath (in-app): " + UrlManagerC.GetRealResourcesRootPath ("/a.txt"));
-		UrlManagerC.GetRealResourcesRootPath ("", false);
 		Console.WriteLine ("GetRealResourcesRootPath (downloaded root): " + UrlManagerC.GetRealResourcesRootPath ());
 		Console.WriteLine ("ResourcesRootPath: " + UrlManagerC.ResourcesRootPath ());
 		Console.WriteLine ("GetInlayFilePath: " + UrlManagerC.GetInlayFilePath ("version.txt"));
