@@ -113,7 +113,7 @@ public class UrlManagerC
 			}
 		} else if (Application.platform == RuntimePlatform.IPhonePlayer || Application.platform == RuntimePlatform.OSXEditor){//ios真机环境及mac编辑器环境
 			if(isLoadInlay){
-				path = "file://" + Application.dataPath + "/Raw/taiwanResources";
+				path = "file://" + Application.dataPath + (Application.platform == RuntimePlatform.OSXEditor ? "/StreamingAssets" : "/Raw") + "/taiwanResources";
 			}else{
 				path = "file://" + Application.persistentDataPath + "/taiwanResources";
 			}

@@ -51,7 +51,7 @@ public class UrlManagerCTests
 	[InlineData (RuntimePlatform.WindowsPlayer, "file:///g/Proj/Assets/taiwanResources", "file:///g/taiwanResources", "/g/taiwanResources")]
 	[InlineData (RuntimePlatform.WindowsEditor, "file:///g/Proj/Assets/StreamingAssets/taiwanResources", "file:///g/taiwanResources", "/g/taiwanResources")]
 	[InlineData (RuntimePlatform.IPhonePlayer, "file:///g/Proj/Assets/Raw/taiwanResources", "file:///p/taiwanResources", "/p/taiwanResources")]
-	[InlineData (RuntimePlatform.OSXEditor, "file:///g/Proj/Assets/Raw/taiwanResources", "file:///p/taiwanResources", "/p/taiwanResources")]
+	[InlineData (RuntimePlatform.OSXEditor, "file:///g/Proj/Assets/StreamingAssets/taiwanResources", "file:///p/taiwanResources", "/p/taiwanResources")]
 	[InlineData (RuntimePlatform.WindowsWebPlayer, Url, Url, Url)]
 	public void ResourceRoots_PerPlatform (RuntimePlatform platform, string inAppRoot, string downloadedRoot, string localRoot)
 	{
