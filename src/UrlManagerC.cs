@@ -99,7 +99,7 @@ public class UrlManagerC
 			}
 		} else if (Application.platform == RuntimePlatform.WindowsPlayer) {//windows本地环境
 			if(isLoadInlay){
-				path = "file://" + Application.dataPath + "/taiwanResources";
+				path = "file://" + Application.dataPath + "/StreamingAssets/taiwanResources";
 			}else{
 				path = "file://" + getLocalResourcePath () ;
 			}

@@ -48,7 +48,7 @@ public class UrlManagerCTests
 
 	[Theory]
 	[InlineData (RuntimePlatform.Android, "jar:file:///g/Proj/Assets!/assets/taiwanResources", "file:///p/taiwanResources", "/p/taiwanResources")]
-	[InlineData (RuntimePlatform.WindowsPlayer, "file:///g/Proj/Assets/taiwanResources", "file:///g/taiwanResources", "/g/taiwanResources")]
+	[InlineData (RuntimePlatform.WindowsPlayer, "file:///g/Proj/Assets/StreamingAssets/taiwanResources", "file:///g/taiwanResources", "/g/taiwanResources")]
 	[InlineData (RuntimePlatform.WindowsEditor, "file:///g/Proj/Assets/StreamingAssets/taiwanResources", "file:///g/taiwanResources", "/g/taiwanResources")]
 	[InlineData (RuntimePlatform.IPhonePlayer, "file:///g/Proj/Assets/Raw/taiwanResources", "file:///p/taiwanResources", "/p/taiwanResources")]
 	[InlineData (RuntimePlatform.OSXEditor, "file:///g/Proj/Assets/StreamingAssets/taiwanResources", "file:///p/taiwanResources", "/p/taiwanResources")]
