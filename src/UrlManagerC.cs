@@ -249,9 +249,9 @@ public class UrlManagerC
 	/// <param name="id">Identifier.</param>
 	public static string GetAudioPath (string id)
 	{
-		// Here only the Windows editor and Android use ".ab". Every other platform except the web
-		// player, WindowsPlayer and OSXEditor included, gets ".os".
-		if (Application.platform == RuntimePlatform.WindowsEditor) {
+		// Here the Windows editor, WindowsPlayer and Android use ".ab". Every other platform except
+		// the web player, OSXEditor included, gets ".os".
+		if (Application.platform == RuntimePlatform.WindowsEditor || Application.platform == RuntimePlatform.WindowsPlayer) {
 			return GetRealResourcesRootPath ("/audio/" + id + ".ab");
 		} else if (Application.platform == RuntimePlatform.WindowsWebPlayer) {
 			return GetRealResourcesRootPath ("/audio/" + id + ".web");

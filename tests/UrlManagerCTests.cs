@@ -99,7 +99,7 @@ public class UrlManagerCTests
 	[InlineData (RuntimePlatform.WindowsWebPlayer, ".web", ".web")]
 	[InlineData (RuntimePlatform.Android, ".ab", ".ab")]
 	[InlineData (RuntimePlatform.WindowsEditor, ".ab", ".ab")]
-	[InlineData (RuntimePlatform.WindowsPlayer, ".ab", ".os")]
+	[InlineData (RuntimePlatform.WindowsPlayer, ".ab", ".ab")]
 	[InlineData (RuntimePlatform.OSXEditor, ".ab", ".os")]
 	public void BundlePaths_TakeThePlatformExtension (RuntimePlatform platform, string bundle, string audio)
 	{
