@@ -35,7 +35,7 @@ public class UrlManagerC
 	public static string getUrl ()
 	{
 		if (serverResourcesPath == string.Empty) {
-			serverResourcesPath = serverResourcesPath = "http://" + ServerConfigC.cdn_server + serverRootPath + "/taiwanResources";
+			serverResourcesPath = "http://" + ServerConfigC.cdn_server + serverRootPath + "/taiwanResources";
 		}
 		return serverResourcesPath;
 	}
